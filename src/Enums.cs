@@ -18,3 +18,8 @@ public enum Wrap
 
     NoWrap = 1
 }
+
+public enum Corners
+{
+    None = 0
+}
