@@ -28,7 +28,6 @@ namespace ZALNERO.Common.UI
 			OwnerDraw = true;
 			Draw += new DrawToolTipEventHandler(toolTip1_Draw);
 			Popup += new PopupEventHandler(toolTip1_Popup);
-			this.BackColor = Color.Transparent;
 		}
 		/// <summary>
 		/// Manejador del evento Draw, dibuja el tooltip
