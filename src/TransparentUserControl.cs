@@ -11,7 +11,7 @@ namespace ZALNERO.Common.UI
         /// Must match the font set in the constructor; the designer compares against this default
         /// to decide whether Font is serialized.
         /// </summary>
-        const string font = "Tahoma; 11px";
+        const string font = "Tahoma, 11px";
 
         public TransparentUserControl()
         {
@@ -27,6 +27,7 @@ namespace ZALNERO.Common.UI
         private void InitializeControls()
         {
             Font = Fonts.Normal;
+            BackColor = Color.Transparent;
         }
 
 
