@@ -4,6 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
+// Mono's Windows Forms is not safe across threads: a tooltip drawn while a designer host runs
+// on another thread may lose its text.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ZALNERO.Common.UI.Tests
 {
     public class ControlsTests
@@ -59,7 +63,7 @@ namespace ZALNERO.Common.UI.Tests
 
                 tip.SetToolTip(button, text);
                 tip.Show(text, button, 20, 30);
-                for (int i = 0; i < 20; i++)
+                for (int i = 0; i < 50; i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(20);
