@@ -8,8 +8,8 @@ namespace ZALNERO.Common.UI;
 public static class Shapes
 {
     /// <summary>
-    /// The rectangle's outline; a corner is rounded by radius only when corners names it, so
-    /// Corners.None gives the plain rectangle.
+    /// The rectangle's outline. A corner would be rounded by radius only where corners names it;
+    /// Corners holds only None, so the outline is the plain rectangle.
     /// </summary>
     public static GraphicsPath GetRectanglePath(RectangleF rect, Corners corners, int radius)
     {
