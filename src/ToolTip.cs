@@ -40,8 +40,8 @@ namespace ZALNERO.Common.UI
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			RectangleF rect = e.Bounds;
 
-			GraphicsPath path = Shapes.GetRectanglePath(rect, Corners.None, 3);
-			Brush bgBrush = new SolidBrush(Colors.LightYellow);
+			using GraphicsPath path = Shapes.GetRectanglePath(rect, Corners.None, 3);
+			using Brush bgBrush = new SolidBrush(Colors.LightYellow);
 
 			g.FillRectangle(bgBrush, rect);
 			Shapes.DrawBorder(g, path, Color.White, 1);
