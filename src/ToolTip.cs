@@ -26,15 +26,15 @@ namespace ZALNERO.Common.UI
 			// Without OwnerDraw the base class paints the standard tooltip and never raises Draw,
 			// so the custom drawing below would not run.
 			OwnerDraw = true;
-			Draw += new DrawToolTipEventHandler(toolTip1_Draw);
-			Popup += new PopupEventHandler(toolTip1_Popup);
+			Draw += new DrawToolTipEventHandler(ToolTip_Draw);
+			Popup += new PopupEventHandler(ToolTip_Popup);
 		}
 		/// <summary>
 		/// Manejador del evento Draw, dibuja el tooltip
 		/// </summary>
 		/// <param name="sender">Control que lanza el evento</param>
 		/// <param name="e">Argumentos del evento</param>
-		private static void toolTip1_Draw(object sender, DrawToolTipEventArgs e)
+		private static void ToolTip_Draw(object sender, DrawToolTipEventArgs e)
 		{
 			Graphics g = e.Graphics;
 			g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -57,7 +57,7 @@ namespace ZALNERO.Common.UI
 		/// </summary>
 		/// <param name="sender">Control que lanza el evento</param>
 		/// <param name="e">Argumentos del evento</param>
-		private void toolTip1_Popup(object sender, PopupEventArgs e)
+		private void ToolTip_Popup(object sender, PopupEventArgs e)
 		{
 			// The size is measured with the same font used in Draw so the painted text fits.
 			// Example: text measuring 120x15 gives a 134x31 pop-up.
