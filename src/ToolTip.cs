@@ -26,8 +26,8 @@ namespace ZALNERO.Common.UI
 			// Without OwnerDraw the base class paints the standard tooltip and never raises Draw,
 			// so the custom drawing below would not run.
 			OwnerDraw = true;
-			Draw += new DrawToolTipEventHandler(ToolTip_Draw);
-			Popup += new PopupEventHandler(ToolTip_Popup);
+			Draw += ToolTip_Draw;
+			Popup += ToolTip_Popup;
 		}
 		/// <summary>
 		/// Manejador del evento Draw, dibuja el tooltip
