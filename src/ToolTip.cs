@@ -49,7 +49,7 @@ namespace ZALNERO.Common.UI
 			// Antialiasing is turned off before drawing the text, so only the border is smoothed.
 			e.Graphics.SmoothingMode = SmoothingMode.Default;
 
-			Shapes.DrawText(g, Rectangle.Truncate(rect), e.ToolTipText, Fonts.Normal,
+			Shapes.DrawText(g, e.Bounds, e.ToolTipText, Fonts.Normal,
 				HorizontalAlignment.Center, Color.Black, HotkeyPrefix.None);
 		}
 		/// <summary>
